@@ -25,7 +25,7 @@ namespace Program.Tests
         }
 
         [Fact]
-        public void MainPrintsTask1AndTask3()
+        public void MainPrintsTask1Task2AndTask3()
         {
             // Ahogy a dotnet run indítja: a szerelvény belépési pontján át
             var lines = Capture(() => typeof(Sorozat).Assembly.EntryPoint.Invoke(null, new object[] { new string[0] }));
@@ -35,6 +35,8 @@ namespace Program.Tests
             Assert.Equal(1060, last);
             Assert.All(lines.Take(last + 1), line => Assert.Matches(@"^\(\d{4},\d{4}\),$", line));
             Assert.Equal("42", lines[last + 1]);
+            Assert.Equal("2. feladat megoldás: 837799|524", lines[last + 2]);
+            Assert.StartsWith("Group: ", lines[last + 3]);
 
             Assert.Equal(42, lines.Count(line => line.StartsWith("Group: ")));
             int group = Array.IndexOf(lines, "Group: 0139");

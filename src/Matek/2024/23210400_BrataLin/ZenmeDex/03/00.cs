@@ -39,6 +39,10 @@ namespace Program
 
             Console.WriteLine(count);
 
+            //2. feladat/////////
+
+            Sorozat.ComputeCollatz(1000000);
+
             //3. feladat/////////
 
             // Példa számjegyek és generálás
