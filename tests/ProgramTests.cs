@@ -38,7 +38,7 @@ namespace Program.Tests
             Assert.Equal("2. feladat megoldás: 837799|524", lines[last + 2]);
             Assert.StartsWith("Group: ", lines[last + 3]);
 
-            Assert.Equal(42, lines.Count(line => line.StartsWith("Group: ")));
+            Assert.Equal(34, lines.Count(line => line.StartsWith("Group: ")));
             int group = Array.IndexOf(lines, "Group: 0139");
             var members = lines.Skip(group + 1).TakeWhile(line => line != "").ToArray();
             Assert.Equal(18, members.Length);
@@ -59,7 +59,6 @@ namespace Program.Tests
                 "Group: 11", "11", "",
                 "Group: 12", "12", "21", "",
                 "Group: 02", "20", "",
-                "Group: 22", "22", "",
                 ""
             }, lines);
         }

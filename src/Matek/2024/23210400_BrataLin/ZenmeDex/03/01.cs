@@ -17,10 +17,10 @@ namespace Program
 
         public void GeneratePermutations(int[] digits, int length)
         {
-            GeneratePermutations(digits, new int[length], 0);
+            GeneratePermutations(digits, new int[length], 0, new bool[digits.Length]);
         }
 
-        private void GeneratePermutations(int[] digits, int[] current, int index)
+        private void GeneratePermutations(int[] digits, int[] current, int index, bool[] used)
         {
             if (index == current.Length)
             {
@@ -33,8 +33,11 @@ namespace Program
 
             for (int i = 0; i < digits.Length; i++)
             {
+                if (used[i]) continue; // Each digit of the list is used once
+                used[i] = true;
                 current[index] = digits[i];
-                GeneratePermutations(digits, current, index + 1);
+                GeneratePermutations(digits, current, index + 1, used);
+                used[i] = false;
             }
         }
 
