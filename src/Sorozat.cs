@@ -42,9 +42,6 @@ namespace Program
         // Print each step of the Collatz sequence
         public static void CollatzLengthWithPrint(long n)
         {
-            long original = n;
-            int length = 0; // Start count at 0
-
             while (n != 1)
             {
                 if (n % 2 == 0)
@@ -56,7 +53,6 @@ namespace Program
                     n = (n * 3) + 1;
                 }
 
-                length++;
                 Console.WriteLine(n);
             }
         }
