@@ -34,7 +34,6 @@ namespace Program
                 .GroupBy(x => x, new IntArrayComparer())  // Csoportosítás tömbök alapján
                 .Select(g => new KeyValuePair<int[], int>(g.Key, g.Count()))  // Kulcs és érték: csoport és az elemek száma
                 .Where(kvp => kvp.Value >= 6)  // Csoportok szűrése, ahol legalább 6 azonos elem van
-                .ToList()
                 .Count();  // Mennyi olyan csoport van, ahol legalább 6 azonos elem van
 
             Console.WriteLine(count);
